@@ -9,7 +9,7 @@ public class INTERNET_WEB : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-	
+		GETs(MY_URL);
 	}
 	
 	
