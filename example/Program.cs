@@ -55,6 +55,7 @@ Component Load(string scene) {
 		"MainMenu" => Menu<MainMenu3>(),
 		"ISTRUZIONI" => Menu<MainMenu_ISTRUZIONI>(),
 		"MainMenu_SCEGLI_LIVELLO" => Menu<MainMenu_STAGESELECT>(),
+		"MainMenu2" => Menu<MainMenu2>(),
 		_ => Livello1(),
 	};
 	GameObject.SendToAll("Start");
@@ -110,8 +111,5 @@ Console.WriteLine(GameObject.Find("gui_Text_GAMEOVER").guiText.text + " record "
 	+ ", next: " + Application.loadedLevelName + " with VarGlobale " + ALIS_PublicGeneral.VarGlobale);
 Load("MainMenu_SCEGLI_LIVELLO");
 Frame();
-Console.WriteLine();
-Console.WriteLine("== MainMenu2 ==");
-GameObject.NewScene();
-Menu<MainMenu2>().SendMessage("Start");
+Load("MainMenu2");
 Frame();

@@ -220,8 +220,9 @@ namespace UnityEngine {
 				if (c == null || !go.active) {
 					continue;
 				}
-				Vector3 min = c.bounds.center - c.bounds.extents;
-				Vector3 max = c.bounds.center + c.bounds.extents;
+				Bounds box = c.bounds;
+				Vector3 min = box.center - box.extents;
+				Vector3 max = box.center + box.extents;
 				if (ray.origin.x >= min.x && ray.origin.x <= max.x && ray.origin.z >= min.z && ray.origin.z <= max.z
 					&& min.y <= ray.origin.y && max.y > top) {
 					top = max.y;

@@ -1,5 +1,3 @@
-using System;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -26,20 +24,25 @@ public class MenuTests : SceneTest {
 		Assert.Equal("MainMenu", Application.loadedLevelName);
 	}
 
-	[Theory]
-	[InlineData(typeof(MainMenu_STAGESELECT))]
-	[InlineData(typeof(MainMenu_STAGESELECT_OLD_VERSION))]
-	public void StageSelectOpensOnlyUnlockedLevels(Type screen) {
-		Func<Component> open = () => (Component)typeof(SceneTest).GetMethod("Menu", BindingFlags.Static | BindingFlags.NonPublic)
-			.MakeGenericMethod(screen).Invoke(null, null);
-		var menu = open();
+	[Fact]
+	public void StageSelectOpensOnlyUnlockedLevels() {
+		OpensOnlyUnlockedLevels<MainMenu_STAGESELECT>();
+	}
+
+	[Fact]
+	public void OldStageSelectOpensOnlyUnlockedLevels() {
+		OpensOnlyUnlockedLevels<MainMenu_STAGESELECT_OLD_VERSION>();
+	}
+
+	static void OpensOnlyUnlockedLevels<T>() where T : Component, new() {
+		var menu = Menu<T>();
 		var drawn = Gui(menu);
 		Assert.Equal(new[] { "btnTexture1" }, drawn.FindAll(line => line.StartsWith("btnTexture") && line != "btnTextureLOCKED"));
 		Assert.Equal(8, drawn.FindAll(line => line == "btnTextureLOCKED").Count);
 		Gui(menu, "btnTextureLOCKED");
 		Assert.Null(Application.loadedLevelName);
 		new ALIS_PublicGeneral().SaveRecord(1, 40);
-		menu = open();
+		menu = Menu<T>();
 		Gui(menu, "btnTexture2");
 		Assert.Equal(2, ALIS_PublicGeneral.VarGlobale);
 		Assert.Equal("waitPlease", Application.loadedLevelName);
