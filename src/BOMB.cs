@@ -68,7 +68,7 @@ public class BOMB : MonoBehaviour {
 		
 			//MUOVI
 			if (ABILITA_MOVIMENTO){
-				transform.position = new Vector3(i,1f,zz);
+				transform.position = new Vector3(i,u,zz);
 				// Each axis bounces between START and FINALE. The direction flips before the step,
 				// so the value can overshoot either end by one step. With START 0, FINALE 10 and
 				// VELOCITA 0.1, one leg takes about 100 s.

@@ -24,9 +24,8 @@ public class Bullet : MonoBehaviour {
 		Vector3 h1 = transform.position;
 		h1.y = 10;
 		h1.z = 91;
-		// Y and Z are forced to 10 and 91 first. A max distance of 500 puts the bullet on the
-		// target in one frame when it is within 500 units.
-		transform.position = Vector3.MoveTowards(h1, destination.position, 500);
+		// Y and Z are forced to 10 and 91 first, then the bullet moves one step toward the target.
+		transform.position = Vector3.MoveTowards(h1, destination.position, step);
 		//Ignore Collisions with Shooter
 		Physics.IgnoreCollision(Player.collider, collider);
 		timers = timers + 1 * Time.deltaTime;

@@ -189,7 +189,7 @@ public class GiraLaPalla : MonoBehaviour {
 	
 	void Update () {
 		//***FUNZIONAMENTO RECORD
-		if (YouWin && !gameover ){
+		if (YouWin){
 			GAME_OVER_GUITEXT.text = "YOU WIN!";
 			new ALIS_PublicGeneral().SaveRecord(NumeroLivello, EventualeNuovoRecord);
 			gameovertime = gameovertime + 1.0f * Time.deltaTime;
@@ -269,7 +269,11 @@ public class GiraLaPalla : MonoBehaviour {
 	
 	IEnumerator pause(float seconds){
 		Time.timeScale = 0;
-		yield return new WaitForSeconds(seconds);
+		// WaitForSeconds runs on scaled time, which is stopped here.
+		float fine = Time.realtimeSinceStartup + seconds;
+		while (Time.realtimeSinceStartup < fine) {
+			yield return null;
+		}
 		Time.timeScale = 1;
 		
 	}

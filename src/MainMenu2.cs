@@ -171,13 +171,20 @@ public class MainMenu2 : MonoBehaviour
              GUILayout.Button(btnTextureLOCKED, GUILayout.Width(100), GUILayout.Height(80));
          }
          
-         // Level 3 has no lock check and is always playable, whatever its stored entry says.
-         if (GUILayout.Button(btnTexture3, GUILayout.Width(100), GUILayout.Height(80)))
+         if (!RecordGlobale[3].ToString().Contains("X"))
+         {
+             if (GUILayout.Button(btnTexture3, GUILayout.Width(100), GUILayout.Height(80)))
              {
                  DALREZA_PublicGeneral.VarGlobale = 3;
                  Application.LoadLevel("waitPlease");
              }
-         GUILayout.Label("RECORD: " + RecordLivello3.ToString());
+             GUILayout.Label("RECORD: " + RecordLivello3.ToString());
+
+         }
+         else
+         {
+             GUILayout.Button(btnTextureLOCKED, GUILayout.Width(100), GUILayout.Height(80));
+         }
         GUILayout.EndArea();
         // A second area lower on screen, outside the level list.
         GUILayout.BeginArea(new Rect(Screen.width / 2 , 40, 500, 500));

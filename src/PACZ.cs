@@ -163,16 +163,14 @@ private float cont;
 			break;
 		}
 		
-		// The previous position is captured just before the move, so ris1 and ris2 below hold only
-		// this frame's displacement.
-		EX_posX=transform.position.x;
-		EX_posZ=transform.position.z;
-		
-		
 		transform.position = new Vector3(Xt, Yt, Zt);
 		
+		// ris1 and ris2 hold the distance from the position set in the previous frame, so a move
+		// that physics blocked in between counts as none.
 		float ris1=transform.position.x-EX_posX;
 		float ris2=transform.position.z-EX_posZ;
+		EX_posX=transform.position.x;
+		EX_posZ=transform.position.z;
 		
 		
 		
@@ -196,10 +194,9 @@ private float cont;
 		
 		print("RIS: "+ris1_1);
 		
-		// Displacement above 0.02 per frame counts as moving freely; after a total of more than
-		// one second of such frames the direction turns. With VELOCITA 0.5 at 60 fps a frame moves
-		// about 0.008, so the threshold is only passed at larger speeds or longer frames.
-		if(ris1_1>0.02)
+		// Moving faster than 0.02 per second counts as moving freely; after a total of more than
+		// one second of such frames the direction turns.
+		if(ris1_1>0.02*Time.deltaTime)
 		{
 			cont=cont+Time.deltaTime;
 			if(cont>1)

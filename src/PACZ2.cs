@@ -172,6 +172,11 @@ string eventuale="+x";
 		
 		}
 		
+		// Stored before the move; if physics blocks the object, the next frame finds the same
+		// position and picks a new direction.
+		EX_posX=transform.position.x;
+		EX_posZ=transform.position.z;
+		
 		switch (direzione) 
 		{
 		// If no direction applies, the fallback direction is used from the next frame on, so the
@@ -200,11 +205,6 @@ string eventuale="+x";
 		
 		transform.position = new Vector3(Xt, Yt, Zt);
 		
-		
-		// Stored after the move; if physics blocks the object, the next frame finds the same
-		// position and picks a new direction.
-		EX_posX=transform.position.x;
-		EX_posZ=transform.position.z;
 	
 		
 		

@@ -115,11 +115,6 @@ namespace UnityEngine {
 	public class Coroutine {
 	}
 
-	public class WaitForSeconds {
-		public WaitForSeconds(float seconds) {
-		}
-	}
-
 	public class MonoBehaviour : Component {
 		public static void print(object message) {
 			Debug.Log(message);

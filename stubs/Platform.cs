@@ -35,6 +35,9 @@ namespace UnityEngine {
 	public static class Time {
 		public static float deltaTime = 0.02f;
 		public static float timeScale = 1;
+		static System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+
+		public static float realtimeSinceStartup { get { return (float)clock.Elapsed.TotalSeconds; } }
 	}
 
 	public static class SleepTimeout {

@@ -56,23 +56,28 @@ public class EnemyTests : SceneTest {
 	}
 
 	[Fact]
-	public void PaczDoesNotTurnWhileItBarelyMoves() {
+	public void PaczTurnsAtItsOwnSpeedButNotWhileBlocked() {
 		var enemy = Enemy<PACZ>();
-		Frames(200, "Update");
-		Assert.Equal(0, enemy.transform.position.x);
+		var blocked = Enemy<PACZ>(5);
+		for (int i = 0; i < 60; i++) {
+			blocked.transform.position = new Vector3(5, 0, 0);
+			Frames(1, "Update");
+		}
+		Assert.True(enemy.transform.position.x < 0);
+		Assert.Equal(5, blocked.transform.position.x);
 	}
 
 	[Fact]
-	public void Pacz2PicksAnAxisTowardThePlayerWhenItsMoveWasBlocked() {
+	public void Pacz2KeepsItsAxisUntilAMoveIsBlocked() {
 		var enemy = Enemy<PACZ2>(0, 3);
 		enemy.VELOCITA = 1;
 		Frames(1, "Update");
 		Assert.Equal(new Vector3(0.02f, 0, 3), enemy.transform.position);
-		enemy.transform.position = new Vector3(1, 0, 3);
 		Frames(1, "Update");
-		Assert.Equal(new Vector3(1.02f, 0, 3), enemy.transform.position);
+		Assert.Equal(new Vector3(0.04f, 0, 3), enemy.transform.position);
+		enemy.transform.position = new Vector3(0.02f, 0, 3);
 		Frames(1, "Update");
-		Assert.Equal(new Vector3(1.02f, 0, 2.98f), enemy.transform.position);
+		Assert.Equal(new Vector3(0.02f, 0, 2.98f), enemy.transform.position);
 	}
 
 	[Fact]

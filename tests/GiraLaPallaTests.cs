@@ -109,11 +109,15 @@ public class GiraLaPallaTests : SceneTest {
 	}
 
 	[Fact]
-	public void FallingOffAfterAWinKeepsTheWin() {
+	public void FallingOffOrAnEnemyAfterAWinKeepsTheWin() {
 		Hit(ball, Thing("USCITA_LIVELLO"));
 		ball.transform.position = new Vector3(0, -5, 0);
 		Frame();
 		Assert.Equal("YOU WIN!", message.text);
+		Hit(ball, Thing("MY_ENEMY"));
+		Frame(3);
+		Assert.Equal("YOU WIN!", message.text);
+		Assert.Equal("waitPlease", Application.loadedLevelName);
 	}
 
 	[Fact]

@@ -68,6 +68,8 @@ public class MenuTests : SceneTest {
 	public void LevelSelectShowsRecordsAndLocks() {
 		var store = new DALREZA_PublicGeneral();
 		store.SaveRecord(3, 12);
+		Assert.Equal(new[] { "ESCI", "btnTexture1", "RECORD: 0", "btnTextureLOCKED", "btnTextureLOCKED", "LEVEL6" }, Gui(Menu<MainMenu2>()));
+		store.SaveRecord(2, 7);
 		var menu = Menu<MainMenu2>();
 		Assert.Equal(new[] { "ESCI", "btnTexture1", "RECORD: 0", "btnTextureLOCKED", "btnTexture3", "RECORD: 12", "LEVEL6" }, Gui(menu));
 		Gui(menu, "LEVEL6");
