@@ -193,8 +193,8 @@ public class GiraLaPalla : MonoBehaviour {
 			GAME_OVER_GUITEXT.text = "YOU WIN!";
 			new ALIS_PublicGeneral().SaveRecord(NumeroLivello, EventualeNuovoRecord);
 			gameovertime = gameovertime + 1.0f * Time.deltaTime;
-			int xxx = (int)  gameovertime;
-			if (xxx>2){
+			int secondi = (int)  gameovertime;
+			if (secondi>2){
 				NumeroLivello=NumeroLivello+1;
 				ALIS_PublicGeneral.VarGlobale=NumeroLivello;
 				Application.LoadLevel("waitPlease");			
@@ -204,8 +204,8 @@ public class GiraLaPalla : MonoBehaviour {
 		// blocks TIME OVER.
 		if (gameover && !YouWin ) {
 			gameovertime = gameovertime + 1.0f * Time.deltaTime;
-			int xxx = (int)  gameovertime;
-			if (xxx>2){
+			int secondi = (int)  gameovertime;
+			if (secondi>2){
 			Application.LoadLevel("MainMenu");			
 			}
 		}
@@ -218,15 +218,15 @@ public class GiraLaPalla : MonoBehaviour {
 			}
 			circ = 2*Mathf.PI*GetComponent<Collider>().bounds.extents.x;
 			if(AbilitaMovimento) {
-				float aaaa = Input.GetAxis("Vertical");
-				float bbbb = Input.GetAxis("Horizontal");
+				float verticale = Input.GetAxis("Vertical");
+				float orizzontale = Input.GetAxis("Horizontal");
 				if (TASTI_INVERTITI){
 					// Keyboard axes are added to the accelerometer, so arrow keys also steer.
-					tilt.z = (Input.acceleration.y + aaaa) *-1;
-					tilt.x = (Input.acceleration.x + bbbb) *-1;
+					tilt.z = (Input.acceleration.y + verticale) *-1;
+					tilt.x = (Input.acceleration.x + orizzontale) *-1;
 				}else{
-					tilt.z = Input.acceleration.y + aaaa ;
-					tilt.x = Input.acceleration.x + bbbb;
+					tilt.z = Input.acceleration.y + verticale ;
+					tilt.x = Input.acceleration.x + orizzontale;
 				}
 				rigidbody.AddForce(tilt*speed*Time.deltaTime);
 			}
