@@ -9,7 +9,7 @@ public class Bullet : MonoBehaviour {
 	void Update () {
 		// Needs objects named NECK and Sphere in the scene. Without Sphere the bullet removes
 		// itself.
-		Transform Player = GameObject.Find("NECK").transform;
+		Transform Shooter = GameObject.Find("NECK").transform;
 		GameObject target = GameObject.Find ("Sphere");
 		destination = target != null ? target.transform : null;
 		if(destination == null){
@@ -27,7 +27,7 @@ public class Bullet : MonoBehaviour {
 		// Y and Z are forced to 10 and 91 first, then the bullet moves one step toward the target.
 		transform.position = Vector3.MoveTowards(h1, destination.position, step);
 		//Ignore Collisions with Shooter
-		Physics.IgnoreCollision(Player.collider, collider);
+		Physics.IgnoreCollision(Shooter.collider, collider);
 		timers = timers + 1 * Time.deltaTime;
 		// The timer starts at -0.5, so a clone lives about half a second. An instance without
 		// "CLONE" in its name is never removed here.
