@@ -53,8 +53,6 @@ public class BOMB : MonoBehaviour {
 	}
 	
 	void OnCollisionEnter(Collision theCollision) {
-		GameObject cc=theCollision.gameObject;
-		Detonator dett;
 		string nomecollider = theCollision.gameObject.name.ToString();
 		// Any collider whose name contains "Spher" sets it off, for example "Sphere".
 		if (nomecollider.Contains("Spher")){

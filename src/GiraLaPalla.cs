@@ -52,7 +52,6 @@ public class GiraLaPalla : MonoBehaviour {
 	void Start () {
 		// Loads the stored record for this level to show next to the timer.
 		RecordTime = new ALIS_PublicGeneral().GetRecord(NumeroLivello);
-		Vector2 pos = new Vector2(Screen.width / 2, Screen.height / 15);
 		CAM_SWITCH_2.active=false;
 		CAM_SWITCH_1.active=true;
 		GAME_OVER_GUITEXT =GameObject.Find("gui_Text_GAMEOVER").guiText;
@@ -87,7 +86,6 @@ public class GiraLaPalla : MonoBehaviour {
 		
 		switch(nomecollider) {
 		case "utd_car1" :
-			Vector3 h1=transform.position;
 			//****QUANDO LA PALLA LO TOCCA VA DA UN'ALTRA PARTE*****
 			rigidbody.AddForce(-(180000*Time.deltaTime),180,0);
 			print("WOW");

@@ -142,7 +142,6 @@ public class MainMenu3 : MonoBehaviour
         // The area starts at the screen centre and is a full screen wide and high, so the buttons
         // sit in the lower right quarter. On a 1280x720 screen it starts at (640, 290).
         GUILayout.BeginArea(new Rect(SW / 2, SH / 2 - 70, SW, SH));    
-        int SWH2 = SW / 2 -15;
         
        GUI.color=Color.white;
        

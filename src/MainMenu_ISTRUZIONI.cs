@@ -110,11 +110,7 @@ public class MainMenu_ISTRUZIONI : MonoBehaviour
         // This area is opened and then closed with nothing drawn inside it.
         GUILayout.BeginArea(new Rect(SW / 2 -80, SH/2 +90 , 50+(SW/2), SH)); 
 
-        int SWH5=SW / 2 -35;
         
-        int EmptyTOP=1;
-        int RigaHIGHT=60;
-        int ButtonY=40;
         GUILayout.EndArea();
         
       

@@ -172,7 +172,6 @@ public class MainMenu_STAGESELECT : MonoBehaviour {
 		
 		
 		
-		int icenter = Screenwidth/2 - 15;
 		int led=1;
 		int btnWidth = 120;
 		int btnHeight = 80;

@@ -164,10 +164,6 @@ public class MainMenu_STAGESELECT_EXTEND : MonoBehaviour {
 		// by the EndArea at the bottom, or IMGUI raises layout errors.
 		GUILayout.BeginArea(new Rect(80, 10, Screenwidth, Screenheight));
 		
-		int icenter = Screenwidth/2 - 15;
-		int led=1;
-		int btnWidth = 120;
-		int btnHeight = 80;
 		
 		
         GUIStyle textStyle = new GUIStyle();

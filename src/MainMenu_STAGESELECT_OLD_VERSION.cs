@@ -229,7 +229,6 @@ public class MainMenu_STAGESELECT_OLD_VERSION : MonoBehaviour {
 		
 		// Tapping a greyed-out button does nothing: each handler below checks the same "X" marker
 		// again before it loads.
-		int cen=(Screen.width/2)-15;
 				
 		int btn=1;
 		int lbn=120;

@@ -29,7 +29,6 @@ private float i=0;
 		{
 			ALIS_PublicGeneral.PILL++;
 			
-			GameObject explosionPimpante = gameObject as GameObject;
 			
 			Destroy(this.gameObject);
 			
