@@ -24,8 +24,7 @@ public class FOLLOW_TouchEnemy : MonoBehaviour {
 	/// object is removed after 0.5 s.
 	/// </summary>
 	void Distruggi(){
-		GameObject cc = gameObject;
-		Detonator dett = cc.GetComponent<Detonator>();
+		Detonator dett = GetComponent<Detonator>();
 		dett.duration=5f;
 		dett.Explode();
 		Vector3 S1 = transform.localScale;

@@ -54,8 +54,7 @@ private float cont;
 					{
 							
 
-							GameObject explosionPimpante = this.gameObject;
-							Detonator det=explosionPimpante.GetComponent<Detonator>();
+							Detonator det=GetComponent<Detonator>();
 							det.duration=5.0f;
 							
 							det.Explode();

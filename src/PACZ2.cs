@@ -55,8 +55,7 @@ string eventuale="+x";
 						{
 							
 
-							GameObject explosionPimpante = this.gameObject;
-							Detonator det=explosionPimpante.GetComponent<Detonator>();
+							Detonator det=GetComponent<Detonator>();
 							det.duration=5.0f;
 							
 							det.Explode();

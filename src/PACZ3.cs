@@ -56,8 +56,7 @@ private float verifica;
 						{
 							
 
-							GameObject explosionPimpante = this.gameObject;
-							Detonator det=explosionPimpante.GetComponent<Detonator>();
+							Detonator det=GetComponent<Detonator>();
 							det.duration=5.0f;
 							
 							det.Explode();
